@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+
+namespace ClientInterface.Internal
+{
+	/// <summary>
+	/// Maps between generated messages and their DTOs through reflection. Every lookup throws
+	/// KeyNotFoundException for a type not registered by Init.
+	/// </summary>
+	public static class DtoConverter
+	{
+		private static Dictionary<Type, MethodInfo> toDto = new Dictionary<Type, MethodInfo>();
+		private static Dictionary<Type, MethodInfo> toMessage = new Dictionary<Type, MethodInfo>();
+
+		private static Dictionary<Type, MethodInfo> toDtoFromByteArray = new Dictionary<Type, MethodInfo>();
+		private static Dictionary<Type, MethodInfo> toByteArrayFromDto = new Dictionary<Type, MethodInfo>();
+
+		private static Dictionary<Type, Type> dtoTypeToMessageType = new Dictionary<Type, Type>();
+
+		private static bool isInitialized = false;
+
+		public static void Init()
+		{
+			// Runs only once per process. Later calls return immediately.
+			if (isInitialized)
+				return;
+
+			isInitialized = true;
+
+			toDto = new Dictionary<Type, MethodInfo>();
+			toMessage = new Dictionary<Type, MethodInfo>();
+			dtoTypeToMessageType = new Dictionary<Type, Type>();
+
+			// Only the assembly holding DtoExtensionAttribute is scanned.
+			var asm = typeof(DtoExtensionAttribute).Assembly;
+			var types = asm.GetTypes();
+			foreach (var type in types) {
+				if (type.IsDefined (typeof(DtoExtensionAttribute), false)) {
+
+					var methods = type.GetMethods();
+					foreach (var method in methods) {
+						if (method.IsDefined (typeof(ExtensionAttribute), false)) {
+                            // Here the parameter is the DTO and the return type is the message, as
+                            // in AppVersionDtoExtension.ToMessage. Maps are keyed by the type the
+                            // caller will hold.
+                            if (method.ReturnType != typeof(byte[])) {
+                                var messageType = method.GetParameters () [0].ParameterType;
+                                var dtoType = method.ReturnType;
+                                // Each message type must declare public ToDto and DtoFromByteArray
+                                // methods.
+                                var generatedToDtoMethod = dtoType.GetMethod ("ToDto");
+                                toDto.Add (dtoType, generatedToDtoMethod);
+                                toMessage.Add (messageType, method);
+
+                                var generatedToDtoFromByteArrayMethod = dtoType.GetMethod ("DtoFromByteArray");
+                                toDtoFromByteArray.Add (messageType, generatedToDtoFromByteArrayMethod);
+
+                                dtoTypeToMessageType.Add (messageType, dtoType);
+                            } else {
+                                // An extension that returns byte[] is stored as the serializer for
+                                // its DTO parameter type.
+                                var dtoType = method.GetParameters () [0].ParameterType;
+                                var generatedToByteArrayMethod = method;
+                                toByteArrayFromDto.Add (dtoType, generatedToByteArrayMethod);
+                            }
+						}
+					}
+				}
+			}
+		}
+
+		public static object ToDto(object message)
+		{
+			// ToDto is an instance method on the message, so the message is the invocation target.
+			var converted = toDto [message.GetType ()].Invoke (message, null); 
+			return converted;
+		}
+
+		public static object ToMessage(object dto)
+		{
+			var converted = toMessage [dto.GetType ()].Invoke (null, new object[]{dto});
+			return converted;
+		}
+
+		public static byte[] ToByteArrayFromDto(object dto)
+		{
+			var converted = (byte[])toByteArrayFromDto [dto.GetType ()].Invoke (null, new object[]{dto});
+			return converted;
+		}
+
+		public static T ToDtoFromByteArray<T>(byte[] bytes)
+		{
+			var converted = toDtoFromByteArray [typeof(T)].Invoke (null, new object[]{ bytes });
+			return (T)converted;
+		}
+
+		public static Type GetMessageTypeFromDtoType(Type dtoType)
+		{
+			var messageType = dtoTypeToMessageType [dtoType];
+			return messageType;
+		}
+	}
+}

@@ -1,0 +1,17 @@
+using ClientInterface.Generated;
+
+namespace ClientInterface
+{
+    /// <summary>
+    /// Reads or writes the value directly through the serializer.
+    /// </summary>
+    public class Uint64Field : Field<ulong>
+    {
+        public Uint64Field(string fieldName, int fieldId) : base(fieldName, fieldId) { }
+
+        public override void Serialize(ISerializer serializer)
+        {
+            serializer.Serialize(ref internalValue);
+        }
+    }
+}

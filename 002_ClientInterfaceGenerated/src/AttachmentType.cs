@@ -1,0 +1,10 @@
+namespace ClientInterface.Generated {
+    /// <summary>
+    /// Kinds of attachment: an item or a location.
+    /// </summary>
+    public enum AttachmentType {
+        Item,
+
+        Location,
+    }
+}

@@ -1,0 +1,12 @@
+namespace ClientInterface.Generated {
+    /// <summary>
+    /// Currencies the game uses.
+    /// </summary>
+    public enum CurrencyType {
+        Gold,
+
+        Gem,
+
+        Haste,
+    }
+}

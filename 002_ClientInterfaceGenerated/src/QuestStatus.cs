@@ -1,0 +1,14 @@
+namespace ClientInterface.Generated {
+    /// <summary>
+    /// States in a quest's life.
+    /// </summary>
+    public enum QuestStatus {
+        Available,
+
+        Ongoing,
+
+        Expired,
+
+        Completed,
+    }
+}

@@ -1,0 +1,10 @@
+namespace ClientInterface.Generated {
+    /// <summary>
+    /// Special effects, with None as the default value 0.
+    /// </summary>
+    public enum SpecialEffectType {
+        None,
+
+        OnDeathCooldownReducation,
+    }
+}
