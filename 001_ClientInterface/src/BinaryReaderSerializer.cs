@@ -11,7 +11,7 @@ namespace ClientInterface
 		MemoryStream stream;
 		BinaryReader reader;
 
-		public BinaryReaderSerializer (MemoryStream stream, bool useDeltaCompression)
+		public BinaryReaderSerializer (MemoryStream stream, bool useDeltaCompression = false)
 		{
 			this.stream = stream;
 			reader = new BinaryReader (this.stream);

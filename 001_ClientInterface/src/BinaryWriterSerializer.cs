@@ -12,7 +12,7 @@ namespace ClientInterface
 		MemoryStream stream;
 		BinaryWriter writer;
 
-		public BinaryWriterSerializer (MemoryStream stream, bool useDeltaCompression)
+		public BinaryWriterSerializer (MemoryStream stream, bool useDeltaCompression = false)
 		{
 			this.stream = stream;
 			writer = new BinaryWriter (this.stream);

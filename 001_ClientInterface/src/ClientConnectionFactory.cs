@@ -38,11 +38,11 @@ namespace ClientInterface
                 // Only the first four bytes go out; the rest of the 16-byte buffer is reused for
                 // the later exchange.
                 await Task.Factory.FromAsync((cb, s) => socket.BeginSend(buffer, 0, 4, SocketFlags.None, cb, s), socket.EndSend, null);
-                // The server answers with a single status byte; anything but Ok aborts the
+                // The server answers with a single status byte; anything but Supported aborts the
                 // connection.
                 await Task.Factory.FromAsync((cb, s) => socket.BeginReceive(buffer, 0, 1, SocketFlags.None, cb, s), socket.EndReceive, null);
                 var versionStatus = (global::Common.Version.Status)buffer[0];
-                if (versionStatus != global::Common.Version.Status.Ok)
+                if (versionStatus != global::Common.Version.Status.Supported)
                 {
                     throw new VersionNotSupportedException(versionStatus);
                 }

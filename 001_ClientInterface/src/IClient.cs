@@ -4,9 +4,8 @@ using System.Net;
 using System.Threading.Tasks;
 using System;
 using System.Collections.Generic;
-using Common.Resources;
 using System.Collections;
-using Common.Version;
+using static Common.Version;
 
 namespace ClientInterface
 {

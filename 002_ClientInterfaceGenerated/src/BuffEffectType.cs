@@ -9,5 +9,9 @@ namespace ClientInterface.Generated {
         Additional,
 
         AdditionalProcentage,
+
+        Buff,
+
+        Debuff,
     }
 }

@@ -6,5 +6,7 @@ namespace ClientInterface.Generated {
         None,
 
         OnDeathCooldownReducation,
+
+        BleedAttackPercent,
     }
 }

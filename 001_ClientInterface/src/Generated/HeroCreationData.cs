@@ -102,9 +102,9 @@ namespace ClientInterface.Generated
         public static HeroCreationDataDto DtoFromByteArray(byte[] state)
         {
             var stateStream = new MemoryStream(state);
-            // The payload is read as big-endian; the writer in ToByteArray must use the same
-            // setting or the numbers come out byte-swapped.
-            var deserializer = new BinaryReaderSerializer(stateStream, isLittleEndian: false);
+            // The payload is read without delta compression; the writer in ToByteArray must use
+            // the same setting or the fields do not line up.
+            var deserializer = new BinaryReaderSerializer(stateStream, useDeltaCompression: false);
 
             HeroCreationData message = new HeroCreationData();
             message.Serialize(deserializer);
@@ -137,8 +137,8 @@ namespace ClientInterface.Generated
         public static byte[] ToByteArray(this HeroCreationDataDto dto)
         {
             var ms = new MemoryStream();
-            // This is big-endian to match DtoFromByteArray.
-            var serializer = new BinaryWriterSerializer(ms, isLittleEndian: false);
+            // This writes without delta compression to match DtoFromByteArray.
+            var serializer = new BinaryWriterSerializer(ms, useDeltaCompression: false);
 
             dto.ToMessage().Serialize(serializer);
             return ms.ToArray();

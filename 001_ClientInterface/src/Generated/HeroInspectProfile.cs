@@ -82,8 +82,8 @@ namespace ClientInterface.Generated
         public static HeroInspectProfileDto DtoFromByteArray(byte[] state)
         {
             var stateStream = new MemoryStream(state);
-            // This must read big-endian, as ToByteArray writes.
-            var deserializer = new BinaryReaderSerializer(stateStream, isLittleEndian: false);
+            // This must read without delta compression, as ToByteArray writes.
+            var deserializer = new BinaryReaderSerializer(stateStream, useDeltaCompression: false);
 
             HeroInspectProfile message = new HeroInspectProfile();
             message.Serialize(deserializer);
@@ -112,8 +112,8 @@ namespace ClientInterface.Generated
         public static byte[] ToByteArray(this HeroInspectProfileDto dto)
         {
             var ms = new MemoryStream();
-            // This writes big-endian to match DtoFromByteArray.
-            var serializer = new BinaryWriterSerializer(ms, isLittleEndian: false);
+            // This writes without delta compression to match DtoFromByteArray.
+            var serializer = new BinaryWriterSerializer(ms, useDeltaCompression: false);
 
             dto.ToMessage().Serialize(serializer);
             return ms.ToArray();

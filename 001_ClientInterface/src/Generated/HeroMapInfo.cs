@@ -69,12 +69,12 @@ namespace ClientInterface.Generated
         }
 
         /// <summary>
-        /// The state array has to be a whole HeroMapInfo written big-endian.
+        /// The state array has to be a whole HeroMapInfo written without delta compression.
         /// </summary>
         public static HeroMapInfoDto DtoFromByteArray(byte[] state)
         {
             var stateStream = new MemoryStream(state);
-            var deserializer = new BinaryReaderSerializer(stateStream, isLittleEndian: false);
+            var deserializer = new BinaryReaderSerializer(stateStream, useDeltaCompression: false);
 
             HeroMapInfo message = new HeroMapInfo();
             message.Serialize(deserializer);
@@ -102,8 +102,8 @@ namespace ClientInterface.Generated
         public static byte[] ToByteArray(this HeroMapInfoDto dto)
         {
             var ms = new MemoryStream();
-            // This writes big-endian to match DtoFromByteArray.
-            var serializer = new BinaryWriterSerializer(ms, isLittleEndian: false);
+            // This writes without delta compression to match DtoFromByteArray.
+            var serializer = new BinaryWriterSerializer(ms, useDeltaCompression: false);
 
             dto.ToMessage().Serialize(serializer);
             return ms.ToArray();

@@ -121,12 +121,12 @@ namespace ClientInterface.Generated
         }
 
         /// <summary>
-        /// The state array must hold a big-endian HeroPublicProfile.
+        /// The state array must hold a whole HeroPublicProfile written without delta compression.
         /// </summary>
         public static HeroPublicProfileDto DtoFromByteArray(byte[] state)
         {
             var stateStream = new MemoryStream(state);
-            var deserializer = new BinaryReaderSerializer(stateStream, isLittleEndian: false);
+            var deserializer = new BinaryReaderSerializer(stateStream, useDeltaCompression: false);
 
             HeroPublicProfile message = new HeroPublicProfile();
             message.Serialize(deserializer);
@@ -154,8 +154,8 @@ namespace ClientInterface.Generated
         public static byte[] ToByteArray(this HeroPublicProfileDto dto)
         {
             var ms = new MemoryStream();
-            // This writes big-endian to match DtoFromByteArray.
-            var serializer = new BinaryWriterSerializer(ms, isLittleEndian: false);
+            // This writes without delta compression to match DtoFromByteArray.
+            var serializer = new BinaryWriterSerializer(ms, useDeltaCompression: false);
 
             dto.ToMessage().Serialize(serializer);
             return ms.ToArray();

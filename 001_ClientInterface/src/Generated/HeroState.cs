@@ -58,12 +58,12 @@ namespace ClientInterface.Generated
         }
 
         /// <summary>
-        /// The state array must hold a HeroState written big-endian.
+        /// The state array must hold a HeroState written without delta compression.
         /// </summary>
         public static HeroStateDto DtoFromByteArray(byte[] state)
         {
             var stateStream = new MemoryStream(state);
-            var deserializer = new BinaryReaderSerializer(stateStream, isLittleEndian: false);
+            var deserializer = new BinaryReaderSerializer(stateStream, useDeltaCompression: false);
 
             HeroState message = new HeroState();
             message.Serialize(deserializer);
@@ -89,8 +89,8 @@ namespace ClientInterface.Generated
         public static byte[] ToByteArray(this HeroStateDto dto)
         {
             var ms = new MemoryStream();
-            // This writes big-endian to match DtoFromByteArray.
-            var serializer = new BinaryWriterSerializer(ms, isLittleEndian: false);
+            // This writes without delta compression to match DtoFromByteArray.
+            var serializer = new BinaryWriterSerializer(ms, useDeltaCompression: false);
 
             dto.ToMessage().Serialize(serializer);
             return ms.ToArray();

@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using CommonInterface;
 using ClientInterface.Internal;
 using System;
 
@@ -17,6 +16,9 @@ namespace ClientInterface.Generated
         Task<IResponse<EmptyMessage>> ClaimQuest(GuidMessage request);
         short AbandonQuestId { get; }
         Task<IResponse<EmptyMessage>> AbandonQuest(GuidMessage request);
+        Task<IResponse<EmptyMessage>> AcceptQuest(System.Guid id);
+        Task<IResponse<EmptyMessage>> ClaimQuest(System.Guid id);
+        Task<IResponse<EmptyMessage>> AbandonQuest(System.Guid id);
     }
 
     public class QuestBookController : BaseController, IQuestBookController

@@ -59,12 +59,12 @@ namespace ClientInterface.Generated
         }
 
         /// <summary>
-        /// The state array must hold an IdleBackgroundEvent written big-endian.
+        /// The state array must hold an IdleBackgroundEvent written without delta compression.
         /// </summary>
         public static IdleBackgroundEventDto DtoFromByteArray(byte[] state)
         {
             var stateStream = new MemoryStream(state);
-            var deserializer = new BinaryReaderSerializer(stateStream, isLittleEndian: false);
+            var deserializer = new BinaryReaderSerializer(stateStream, useDeltaCompression: false);
 
             IdleBackgroundEvent message = new IdleBackgroundEvent();
             message.Serialize(deserializer);
@@ -90,8 +90,8 @@ namespace ClientInterface.Generated
         public static byte[] ToByteArray(this IdleBackgroundEventDto dto)
         {
             var ms = new MemoryStream();
-            // This writes big-endian to match DtoFromByteArray.
-            var serializer = new BinaryWriterSerializer(ms, isLittleEndian: false);
+            // This writes without delta compression to match DtoFromByteArray.
+            var serializer = new BinaryWriterSerializer(ms, useDeltaCompression: false);
 
             dto.ToMessage().Serialize(serializer);
             return ms.ToArray();

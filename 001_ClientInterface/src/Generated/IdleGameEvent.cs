@@ -78,12 +78,12 @@ namespace ClientInterface.Generated
         }
 
         /// <summary>
-        /// The state array must hold an IdleGameEvent written big-endian.
+        /// The state array must hold an IdleGameEvent written without delta compression.
         /// </summary>
         public static IdleGameEventDto DtoFromByteArray(byte[] state)
         {
             var stateStream = new MemoryStream(state);
-            var deserializer = new BinaryReaderSerializer(stateStream, isLittleEndian: false);
+            var deserializer = new BinaryReaderSerializer(stateStream, useDeltaCompression: false);
 
             IdleGameEvent message = new IdleGameEvent();
             message.Serialize(deserializer);
@@ -110,8 +110,8 @@ namespace ClientInterface.Generated
         public static byte[] ToByteArray(this IdleGameEventDto dto)
         {
             var ms = new MemoryStream();
-            // This writes big-endian to match DtoFromByteArray.
-            var serializer = new BinaryWriterSerializer(ms, isLittleEndian: false);
+            // This writes without delta compression to match DtoFromByteArray.
+            var serializer = new BinaryWriterSerializer(ms, useDeltaCompression: false);
 
             dto.ToMessage().Serialize(serializer);
             return ms.ToArray();

@@ -29,11 +29,11 @@ namespace ClientInterface.Generated
         /// </summary>
         public LootTable()
         {
-            RegisterField(TableId = new StringField("table_id", fieldNumber: 1));
+            RegisterField(TableId = new StringField("table_id", fieldId: 1));
             // TotalWeight is stored as given and not computed from DropInfo here; callers keep it
             // equal to the sum of the entry weights, e.g. weights 10 and 30 give 40.
-            RegisterField(TotalWeight = new Int32Field("total_weight", fieldNumber: 2));
-            RegisterField(DropInfo = new RepeatedMessageField<LootTableInfo>("drop_info", fieldNumber: 3));
+            RegisterField(TotalWeight = new Int32Field("total_weight", fieldId: 2));
+            RegisterField(DropInfo = new RepeatedMessageField<LootTableInfo>("drop_info", fieldId: 3));
         }
 
         /// <summary>

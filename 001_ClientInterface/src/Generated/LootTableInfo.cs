@@ -33,10 +33,10 @@ namespace ClientInterface.Generated
         {
             // Field numbers, not names or registration order, identify each value on the wire;
             // changing a number breaks reading bytes written with the old one.
-            RegisterField(ItemId = new StringField("item_id", fieldNumber: 1));
-            RegisterField(ItemWeight = new Int32Field("item_weight", fieldNumber: 2));
-            RegisterField(ItemAmountMin = new Int32Field("item_amount_min", fieldNumber: 3));
-            RegisterField(ItemAmountMax = new Int32Field("item_amount_max", fieldNumber: 4));
+            RegisterField(ItemId = new StringField("item_id", fieldId: 1));
+            RegisterField(ItemWeight = new Int32Field("item_weight", fieldId: 2));
+            RegisterField(ItemAmountMin = new Int32Field("item_amount_min", fieldId: 3));
+            RegisterField(ItemAmountMax = new Int32Field("item_amount_max", fieldId: 4));
         }
 
         /// <summary>

@@ -48,15 +48,15 @@ namespace ClientInterface.Generated
         public MainNewsData()
         {
             // Numbers 1 to 8 fix the wire layout; new fields need new numbers, never reused ones.
-            RegisterField(Id = new StringField("id", fieldNumber: 1));
-            RegisterField(Title = new StringField("title", fieldNumber: 2));
-            RegisterField(Content = new StringField("content", fieldNumber: 3));
-            RegisterField(Button1Text = new StringField("button_1_text", fieldNumber: 4));
-            RegisterField(Button2Text = new StringField("button_2_text", fieldNumber: 5));
+            RegisterField(Id = new StringField("id", fieldId: 1));
+            RegisterField(Title = new StringField("title", fieldId: 2));
+            RegisterField(Content = new StringField("content", fieldId: 3));
+            RegisterField(Button1Text = new StringField("button_1_text", fieldId: 4));
+            RegisterField(Button2Text = new StringField("button_2_text", fieldId: 5));
             // Link fields are optional, so readers must accept them as unset.
-            RegisterField(Button1Link = new StringField("button_1_link", fieldNumber: 6));
-            RegisterField(Button2Link = new StringField("button_2_link", fieldNumber: 7));
-            RegisterField(Image = new StringField("image", fieldNumber: 8));
+            RegisterField(Button1Link = new StringField("button_1_link", fieldId: 6));
+            RegisterField(Button2Link = new StringField("button_2_link", fieldId: 7));
+            RegisterField(Image = new StringField("image", fieldId: 8));
         }
 
         /// <summary>

@@ -21,7 +21,7 @@ namespace ClientInterface.Generated
         {
             // The field is registered in the constructor, so News is set before the view is used;
             // its number 1 is the key for the news list.
-            RegisterField(News = new RepeatedMessageField<MainNewsData>("news", fieldNumber: 1));
+            RegisterField(News = new RepeatedMessageField<MainNewsData>("news", fieldId: 1));
         }
 
         /// <summary>

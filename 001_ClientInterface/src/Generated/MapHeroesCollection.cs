@@ -27,8 +27,8 @@ namespace ClientInterface.Generated
         {
             // The zone and guild lists share one element type and differ only by field number, 1
             // and 2.
-            RegisterField(HeroesInZone = new RepeatedMessageField<HeroMapInfo>("heroes_in_zone", fieldNumber: 1));
-            RegisterField(HeroesInGuild = new RepeatedMessageField<HeroMapInfo>("heroes_in_guild", fieldNumber: 2));
+            RegisterField(HeroesInZone = new RepeatedMessageField<HeroMapInfo>("heroes_in_zone", fieldId: 1));
+            RegisterField(HeroesInGuild = new RepeatedMessageField<HeroMapInfo>("heroes_in_guild", fieldId: 2));
         }
 
         /// <summary>

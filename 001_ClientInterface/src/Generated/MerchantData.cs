@@ -35,12 +35,12 @@ namespace ClientInterface.Generated
         {
             // The same number (3) for the cooldown in MerchantUniqueData does not link the two
             // types; each message has its own numbering.
-            RegisterField(PoiId = new GuidField("poi_id", fieldNumber: 1));
-            RegisterField(MerchantId = new StringField("merchant_id", fieldNumber: 2));
-            RegisterField(StockResetCooldownsInMinutes = new Int32Field("stock_reset_cooldowns_in_minutes", fieldNumber: 3));
+            RegisterField(PoiId = new GuidField("poi_id", fieldId: 1));
+            RegisterField(MerchantId = new StringField("merchant_id", fieldId: 2));
+            RegisterField(StockResetCooldownsInMinutes = new Int32Field("stock_reset_cooldowns_in_minutes", fieldId: 3));
             // The wire name "itemsData" is camel case unlike its neighbours, yet the field number
             // alone identifies the field.
-            RegisterField(ItemsData = new RepeatedMessageField<MerchantItemDataInfo>("itemsData", fieldNumber: 4));
+            RegisterField(ItemsData = new RepeatedMessageField<MerchantItemDataInfo>("itemsData", fieldId: 4));
         }
 
         /// <summary>

@@ -33,10 +33,10 @@ namespace ClientInterface.Generated
         {
             // Item and StockData are nested messages and may be null; Cost and CurrencyType are
             // plain values.
-            RegisterField(Item = new MessageField<Item>("item", fieldNumber: 1));
-            RegisterField(Cost = new Int32Field("cost", fieldNumber: 2));
-            RegisterField(CurrencyType = new EnumField<CurrencyType>("currency_type", fieldNumber: 3));
-            RegisterField(StockData = new MessageField<MerchantStockData>("stock_data", fieldNumber: 4));
+            RegisterField(Item = new MessageField<Item>("item", fieldId: 1));
+            RegisterField(Cost = new Int32Field("cost", fieldId: 2));
+            RegisterField(CurrencyType = new EnumField<CurrencyType>("currency_type", fieldId: 3));
+            RegisterField(StockData = new MessageField<MerchantStockData>("stock_data", fieldId: 4));
         }
 
         /// <summary>

@@ -34,12 +34,12 @@ namespace ClientInterface.Generated
         {
             // The wire name "itemId" is camel case while the others use underscores; only the
             // number 1 identifies it.
-            RegisterField(ItemId = new StringField("itemId", fieldNumber: 1));
-            RegisterField(Cost = new Int32Field("cost", fieldNumber: 2));
+            RegisterField(ItemId = new StringField("itemId", fieldId: 1));
+            RegisterField(Cost = new Int32Field("cost", fieldId: 2));
             // The enum is carried by its value, so renumbering CurrencyType members changes what
             // stored bytes mean.
-            RegisterField(CurrencyType = new EnumField<CurrencyType>("currency_type", fieldNumber: 3));
-            RegisterField(StockLimit = new Int32Field("stock_limit", fieldNumber: 4));
+            RegisterField(CurrencyType = new EnumField<CurrencyType>("currency_type", fieldId: 3));
+            RegisterField(StockLimit = new Int32Field("stock_limit", fieldId: 4));
         }
 
         /// <summary>

@@ -21,7 +21,7 @@ namespace ClientInterface.Generated
         {
             // Only wrapper around MerchantUniqueData; the same shape serves updates and purchase
             // replies.
-            RegisterField(MerchantData = new MessageField<MerchantUniqueData>("merchant_data", fieldNumber: 1));
+            RegisterField(MerchantData = new MessageField<MerchantUniqueData>("merchant_data", fieldId: 1));
         }
 
         /// <summary>

@@ -24,8 +24,8 @@ namespace ClientInterface.Generated
         public MerchantPurchaseInfo()
         {
             // Both ids are Guids and told apart only by field numbers 1 and 2.
-            RegisterField(MerchantId = new GuidField("merchant_id", fieldNumber: 1));
-            RegisterField(ItemUniqueId = new GuidField("item_unique_id", fieldNumber: 2));
+            RegisterField(MerchantId = new GuidField("merchant_id", fieldId: 1));
+            RegisterField(ItemUniqueId = new GuidField("item_unique_id", fieldId: 2));
         }
 
         /// <summary>

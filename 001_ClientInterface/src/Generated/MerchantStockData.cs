@@ -25,8 +25,8 @@ namespace ClientInterface.Generated
         {
             // StockAmount is what is left and StockLimit the starting amount; e.g. a limit of 5
             // after 2 purchases leaves 3. Neither is checked here.
-            RegisterField(StockAmount = new Int32Field("stock_amount", fieldNumber: 1));
-            RegisterField(StockLimit = new Int32Field("stock_limit", fieldNumber: 2));
+            RegisterField(StockAmount = new Int32Field("stock_amount", fieldId: 1));
+            RegisterField(StockLimit = new Int32Field("stock_limit", fieldId: 2));
         }
 
         /// <summary>

@@ -27,8 +27,8 @@ namespace ClientInterface.Generated
         {
             // Numbering starts at 2 and there is no field 1; new fields must not take a number
             // other readers already give a meaning.
-            RegisterField(StockResetCooldownsInMinutes = new Int32Field("stock_reset_cooldowns_in_minutes", fieldNumber: 2));
-            RegisterField(Items = new RepeatedMessageField<MerchantItemData>("items", fieldNumber: 3));
+            RegisterField(StockResetCooldownsInMinutes = new Int32Field("stock_reset_cooldowns_in_minutes", fieldId: 2));
+            RegisterField(Items = new RepeatedMessageField<MerchantItemData>("items", fieldId: 3));
         }
 
         /// <summary>

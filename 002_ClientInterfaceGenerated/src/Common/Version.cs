@@ -13,7 +13,8 @@ namespace Common
             Supported,
             ClientTooOld,
             ClientTooNew,
-            MaintenanceMode
+            MaintenanceMode,
+            OkNewVersionAvailable
         }
 
         //Bump this every time you create a new build that is supposed to go out in to the world and to players!
