@@ -9,6 +9,11 @@ namespace ClientInterface
     {
         public IList<ViewControllerPairBase> Pairs { get; private set; }
 
+        public ClientState(IList<ViewControllerPairBase> pairs)
+        {
+            Pairs = pairs;
+        }
+
         public void HandleIncomingPacket(GamePacket packet)
         {
             // When no pair matches the packet id, the packet is dropped without any error.
