@@ -69,6 +69,26 @@ namespace ClientInterface.Tests
         }
 
         [Fact]
+        public async Task NewVersionAvailableIsKeptUntilReconnect()
+        {
+            using var server = new TestServer();
+            var client = new Client();
+            client.Initialize(new List<IPEndPoint> { server.Endpoint });
+            var disconnected = new TaskCompletionSource();
+            client.Disconnected += () => disconnected.TrySetResult();
+            var run = client.Run();
+            await server.Accept(Common.Version.Status.OkNewVersionAvailable);
+
+            await disconnected.Task.WaitAsync(TestServer.Timeout);
+            Assert.Equal(Common.Version.Status.OkNewVersionAvailable, client.VersionStatus);
+            Assert.False(run.IsCompleted);
+            client.Reconnect();
+            await server.Accept();
+            await Until(() => client.ConnectionState == ClientConnectionState.Connected);
+            await Stop(client, run);
+        }
+
+        [Fact]
         public async Task ServerCloseCancelsPendingRequestsAndReconnectStartsANewCycle()
         {
             using var server = new TestServer();
@@ -88,6 +108,9 @@ namespace ClientInterface.Tests
             client.Reconnect();
             await server.Accept();
             await Until(() => client.ConnectionState == ClientConnectionState.Connected);
+            disconnected = new TaskCompletionSource();
+            client.Disconnect();
+            await disconnected.Task.WaitAsync(TestServer.Timeout);
             await Stop(client, run);
         }
 
