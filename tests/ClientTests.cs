@@ -26,10 +26,16 @@ namespace ClientInterface.Tests
             }
         }
 
-        private static async Task<(Client, Task)> Connect(TestServer server)
+        private static Client NewClient(TestServer server)
         {
             var client = new Client();
             client.Initialize(new List<IPEndPoint> { server.Endpoint });
+            return client;
+        }
+
+        private static async Task<(Client, Task)> Connect(TestServer server)
+        {
+            var client = NewClient(server);
             var run = client.Run();
             await server.Accept();
             await Until(() => client.ConnectionState == ClientConnectionState.Connected);
@@ -58,8 +64,7 @@ namespace ClientInterface.Tests
         public async Task RefusedVersionEndsRunInactive()
         {
             using var server = new TestServer();
-            var client = new Client();
-            client.Initialize(new List<IPEndPoint> { server.Endpoint });
+            var client = NewClient(server);
             var run = client.Run();
             await server.Accept(Common.Version.Status.ClientTooOld);
 
@@ -72,8 +77,7 @@ namespace ClientInterface.Tests
         public async Task NewVersionAvailableIsKeptUntilReconnect()
         {
             using var server = new TestServer();
-            var client = new Client();
-            client.Initialize(new List<IPEndPoint> { server.Endpoint });
+            var client = NewClient(server);
             var disconnected = new TaskCompletionSource();
             client.Disconnected += () => disconnected.TrySetResult();
             var run = client.Run();
@@ -214,8 +218,7 @@ namespace ClientInterface.Tests
         public async Task ErrorsReachTheResponseAndErrorOccurred()
         {
             using var server = new TestServer();
-            var offline = new Client();
-            offline.Initialize(new List<IPEndPoint> { server.Endpoint });
+            var offline = NewClient(server);
             var noConnection = offline.Time.Controller.GetServerTime();
             Assert.True(noConnection.IsCompleted);
             Assert.Equal((ErrorCode.NoConnection, "No connection"), (noConnection.Result.Error, noConnection.Result.ErrorMessage));
