@@ -221,7 +221,8 @@ namespace ClientInterface.Tests
             var offline = NewClient(server);
             var noConnection = offline.Time.Controller.GetServerTime();
             Assert.True(noConnection.IsCompleted);
-            Assert.Equal((ErrorCode.NoConnection, "No connection"), (noConnection.Result.Error, noConnection.Result.ErrorMessage));
+            var refused = await noConnection;
+            Assert.Equal((ErrorCode.NoConnection, "No connection"), (refused.Error, refused.ErrorMessage));
 
             var (client, run) = await Connect(server);
             var errors = new List<(int, byte, string)>();

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using ClientInterface.Generated;
 using ClientInterface.Internal;
 using Xunit;
@@ -68,7 +69,7 @@ namespace ClientInterface.Tests
         }
 
         [Fact]
-        public void ResponseWithNoPendingRequestIsIgnored()
+        public async Task ResponseWithNoPendingRequestIsIgnored()
         {
             var sent = new List<GamePacket>();
             var controller = new TimeController(6);
@@ -82,7 +83,8 @@ namespace ClientInterface.Tests
             Assert.False(pending.IsCompleted);
 
             pair.HandleIncomingPacket(Packet(6, sent[0].requestId, 1, new EmptyMessage(), new TimeMessage(time)));
-            Assert.Equal(time, pending.Result.Payload.Time.Value);
+            Assert.True(pending.IsCompleted);
+            Assert.Equal(time, (await pending).Payload.Time.Value);
             Assert.Equal(0, errors);
         }
     }
