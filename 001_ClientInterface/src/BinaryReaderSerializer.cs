@@ -79,7 +79,7 @@ namespace ClientInterface
 
 		public void Serialize (ref byte[] value)
 		{
-			var length = reader.ReadInt16();
+			var length = reader.ReadUInt16();
             // An existing array of the same length is refilled in place rather than replaced.
             if (value != null && length == value.Length) {
                 reader.Read(value, 0, length);

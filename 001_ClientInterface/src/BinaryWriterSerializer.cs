@@ -83,15 +83,15 @@ namespace ClientInterface
         }
 
 		/// <summary>
-		/// Has a 16-bit length prefix. Null and empty are both written as length 0, so both read
-		/// back as an empty array.
+		/// Has an unsigned 16-bit length prefix, so a longer array throws. Null and empty are both
+		/// written as length 0, so both read back as an empty array.
 		/// </summary>
 		public void Serialize (ref byte[] value)
 		{
 			if (value == null || value.Length == 0) {
 				writer.Write((short)0);
 			} else {
-	            writer.Write((short)value.Length);
+	            writer.Write(checked((ushort)value.Length));
 	            writer.Write(value);
 			}
 		}
