@@ -48,10 +48,21 @@ namespace ClientInterface.Tests
             playerPair.HandleIncomingPacket(Packet(15, 0, 0, serverPlayer));
             Assert.Equal(serverPlayer.PlayerId.Value, player.PlayerId.Value);
             Guid? cleared = null;
+            IField notified = null;
             player.PlayerId.ModifiedValue += v => cleared = v;
+            ((IField)player.PlayerId).Modified += f => notified = f;
+            player.PlayerId.Modified += f => { };
             serverPlayer.PlayerId.Clear();
             playerPair.HandleIncomingPacket(Packet(15, 0, 0, serverPlayer));
             Assert.Equal(Guid.Empty, cleared);
+            Assert.Same(player.PlayerId, notified);
+
+            // A date that is read as having no value goes back to the DefaultTime marker.
+            var noTime = new MemoryStream();
+            new TimeMessage().Serialize(new BinaryWriterSerializer(noTime));
+            var time = new TimeMessage(DateTime.UtcNow);
+            time.Serialize(new BinaryReaderSerializer(new MemoryStream(noTime.ToArray())));
+            Assert.False(time.Time.HasValue());
         }
 
         [Fact]

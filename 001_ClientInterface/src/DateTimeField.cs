@@ -30,5 +30,10 @@ namespace ClientInterface
         {
             return this.internalValue != DefaultTime;
         }
+
+        public override void Clear()
+        {
+            this.Value = DefaultTime;
+        }
     }
 }

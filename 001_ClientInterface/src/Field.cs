@@ -14,12 +14,12 @@ namespace ClientInterface
         {
             add
             {
-                Modified += value;
+                Modified += value.Invoke;
             }
 
             remove
             {
-                Modified -= value;
+                Modified -= value.Invoke;
             }
         }
 
