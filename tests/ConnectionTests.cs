@@ -57,6 +57,15 @@ namespace ClientInterface.Tests
             Assert.Equal(new byte[] { 1, 2, 3, 4, 5 }, first.payload);
             Assert.Equal(8, second.id);
             Assert.Empty(second.payload);
+
+            // A packet is queued when the read that completes it returns, so packets keep wire order.
+            for (int id = 1; id <= 20; id++)
+            {
+                var single = new MemoryStream();
+                new GamePacket { id = id, payload = new byte[0] }.Serialize(new BinaryWriter(single));
+                connection.Feed(single.ToArray());
+                Assert.Equal(id, connection.Receive()?.id);
+            }
         }
     }
 }

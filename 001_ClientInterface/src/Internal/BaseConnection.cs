@@ -179,10 +179,8 @@ namespace ClientInterface.Internal
 				}
 			}
 
-			// Completed packets are queued on the thread pool, off the receive thread.
-			Task.Run (() => {
-				ProcessReceivedPackets(packets);
-			});
+			// Completed packets are queued before the next read is taken, so they keep wire order.
+			ProcessReceivedPackets(packets);
 		}
 
 		private void ProcessReceivedPackets(List<GamePacket> packets)
