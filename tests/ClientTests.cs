@@ -113,6 +113,8 @@ namespace ClientInterface.Tests
             await server.Accept();
             await Until(() => client.ConnectionState == ClientConnectionState.Connected);
             disconnected = new TaskCompletionSource();
+            // A long message that the server does not read keeps the send pending at Disconnect.
+            _ = client.Chat.Controller.SendMessage(Guid.NewGuid(), new string('x', 1 << 25), new List<ChatMessageAttachment>());
             client.Disconnect();
             await disconnected.Task.WaitAsync(TestServer.Timeout);
             await Stop(client, run);

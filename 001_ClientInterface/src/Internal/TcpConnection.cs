@@ -90,10 +90,6 @@ namespace ClientInterface.Internal
 					inspector.OnSocketBeginReceive ();
 				}
 
-				if (inspector != null) {
-					inspector.OnSocketBeginReceive ();
-				}
-
 				// Each completed read starts the next one, so exactly one receive is outstanding.
 				socket.BeginReceive(receiveBuffer, 0, receiveBuffer.Length, SocketFlags.None, ReadCallback, this);
 			}catch(Exception){
@@ -144,12 +140,13 @@ namespace ClientInterface.Internal
 		{
 			// Runs once. Disconnected is raised before pending receive requests complete with
 			// null.
-			if (isConnected) {
-				isConnected = false;
+			if (Interlocked.Exchange (ref isConnected, false)) {
 				if (Disconnected != null) Disconnected (this);
 				FlushPacketRequestQueue ();
-				if (socket != null && socket.Connected) {
-					socket.Shutdown (SocketShutdown.Both);
+				if (socket != null) {
+					if (socket.Connected) {
+						socket.Shutdown (SocketShutdown.Both);
+					}
 					socket.Close ();
 					socket = null;
 				}
@@ -159,7 +156,13 @@ namespace ClientInterface.Internal
 		void SendCallback(IAsyncResult ar)
 		{
 			SocketError error;
-			int numBytesSent = socket.EndSend(ar, out error);
+			int numBytesSent;
+			try{
+				numBytesSent = socket.EndSend(ar, out error);
+			}catch(Exception){
+				HandleDisconnect();
+				return;
+			}
 
 			if (inspector != null) {
 				inspector.OnSocketEndSend (numBytesSent, error);
