@@ -39,7 +39,10 @@ namespace ClientInterface.Tests
             if (status == Common.Version.Status.Supported)
             {
                 var challenge = RandomNumberGenerator.GetBytes(16);
-                stream.Write(challenge);
+                // The challenge arrives in two parts, as TCP may deliver it.
+                stream.Write(challenge, 0, 8);
+                await Task.Delay(100);
+                stream.Write(challenge, 8, 8);
                 var echo = new byte[16];
                 await stream.ReadExactlyAsync(echo).AsTask().WaitAsync(Timeout);
                 ChallengeEchoed = echo.SequenceEqual(challenge);

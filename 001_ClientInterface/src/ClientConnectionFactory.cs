@@ -26,6 +26,19 @@ namespace ClientInterface
                 ct.ThrowIfCancellationRequested();
 
                 var buffer = new byte[16];
+                // A receive may return fewer bytes than asked for, and 0 once the server has closed.
+                async Task ReceiveExactly(int count)
+                {
+                    for (var received = 0; received < count;)
+                    {
+                        var read = await Task.Factory.FromAsync((cb, s) => socket.BeginReceive(buffer, received, count - received, SocketFlags.None, cb, s), socket.EndReceive, null);
+                        if (read == 0)
+                        {
+                            throw new SocketException((int)SocketError.ConnectionReset);
+                        }
+                        received += read;
+                    }
+                }
 
                 var appVersion = global::Common.Version.Current;
                 buffer[0] = (byte)appVersion.Major;
@@ -40,7 +53,7 @@ namespace ClientInterface
                 await Task.Factory.FromAsync((cb, s) => socket.BeginSend(buffer, 0, 4, SocketFlags.None, cb, s), socket.EndSend, null);
                 // The server answers with a single status byte; anything but Supported aborts the
                 // connection.
-                await Task.Factory.FromAsync((cb, s) => socket.BeginReceive(buffer, 0, 1, SocketFlags.None, cb, s), socket.EndReceive, null);
+                await ReceiveExactly(1);
                 var versionStatus = (global::Common.Version.Status)buffer[0];
                 if (versionStatus != global::Common.Version.Status.Supported)
                 {
@@ -49,7 +62,7 @@ namespace ClientInterface
 
                 // The next 16 bytes received are sent straight back unchanged on the following
                 // send.
-                await Task.Factory.FromAsync((cb, s) => socket.BeginReceive(buffer, 0, 16, SocketFlags.None, cb, s), socket.EndReceive, null);
+                await ReceiveExactly(16);
                 ct.ThrowIfCancellationRequested();
 
                 await Task.Factory.FromAsync((cb, s) => socket.BeginSend(buffer, 0, 16, SocketFlags.None, cb, s), socket.EndSend, null);
@@ -62,6 +75,7 @@ namespace ClientInterface
                 {
                     socket.Shutdown(SocketShutdown.Both);
                 }
+                socket.Close();
 
                 throw ex;
             }
@@ -71,6 +85,7 @@ namespace ClientInterface
                 {
                     socket.Shutdown(SocketShutdown.Both);
                 }
+                socket.Close();
 
                 return null;
             }
