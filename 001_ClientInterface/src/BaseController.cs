@@ -99,14 +99,16 @@ namespace ClientInterface
 
     public void Cleanup()
     {
-      // Write empty data handler for all open requests
-      foreach (var request in pendingRequests)
+      // Write empty data handler for all open requests. The list is emptied first, so a request
+      // sent from a handler is kept.
+      var requests = pendingRequests.ToList();
+      pendingRequests.Clear();
+      foreach (var request in requests)
       {
         // Every open request completes with error code 1, so awaiting callers resume rather than
         // hang.
         request.responseHandler?.Invoke(null, 1, "Cancelled");
       }
-      pendingRequests.Clear();
     }
 
     private void NotifyResponseCallbacks<TMessage>(short fieldId, IMessage request, Response<TMessage> response)
