@@ -68,7 +68,7 @@ namespace ClientInterface
         IMessage m = new TMessage();
         // On an error, or on cancellation where the serializer is null, the response carries a
         // default TMessage.
-        if (errorCode == 0 && serializer != null)
+        if (errorCode == ErrorCode.Success && serializer != null)
         {
           m.Serialize(serializer);
         }
@@ -105,9 +105,9 @@ namespace ClientInterface
       pendingRequests.Clear();
       foreach (var request in requests)
       {
-        // Every open request completes with error code 1, so awaiting callers resume rather than
+        // Every open request completes with Cancelled, so awaiting callers resume rather than
         // hang.
-        request.responseHandler?.Invoke(null, 1, "Cancelled");
+        request.responseHandler?.Invoke(null, ErrorCode.Cancelled, "Cancelled");
       }
     }
 

@@ -369,9 +369,9 @@ namespace ClientInterface
       {
         if (pairLookup.TryGetValue(packet.id, out var pair))
         {
-          // Without a connection the request fails at once with error code 2, so callers are not
+          // Without a connection the request fails at once with NoConnection, so callers are not
           // left waiting forever.
-          pair.HandleRequestError(packet.requestId, 2, "No connection");
+          pair.HandleRequestError(packet.requestId, ErrorCode.NoConnection, "No connection");
         }
       }
 

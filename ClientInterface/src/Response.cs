@@ -8,7 +8,7 @@ namespace ClientInterface
 		public T Payload { get; private set; }
 		public int Error { get; private set; }
 
-		public bool Success { get { return Error == 0; } }
+		public bool Success { get { return Error == ErrorCode.Success; } }
 
 		public string ErrorMessage { get; private set; }
 

@@ -65,7 +65,7 @@ namespace ClientInterface
             var inputStream = new System.IO.MemoryStream(packet.payload);
             var serializer = new BinaryReaderSerializer(inputStream, true);
 
-            byte errorCode = 0;
+            byte errorCode = ErrorCode.Success;
             string errorMessage = String.Empty;
             serializer.Serialize(ref errorCode);
             // Deserialization past the error byte is deferred so it can run on the thread chosen
@@ -74,7 +74,7 @@ namespace ClientInterface
             {
                 try
                 {
-                    if (errorCode != 0)
+                    if (errorCode != ErrorCode.Success)
                     {
                         serializer.Serialize(ref errorMessage);
                     }
@@ -89,13 +89,13 @@ namespace ClientInterface
                     {
                         if (controller != null)
                         {
-                            if (errorCode != 0)
+                            if (errorCode != ErrorCode.Success)
                             {
                                 HandleRequestError(packet.requestId, errorCode, errorMessage);
                             }
                             else
                             {
-                                controller.HandleResponse(packet.requestId, serializer, 0, errorMessage);
+                                controller.HandleResponse(packet.requestId, serializer, ErrorCode.Success, errorMessage);
                             }
 
                         }
@@ -111,8 +111,8 @@ namespace ClientInterface
                 }
                 catch (Exception ex)
                 {
-                    // Any failure is reported as error code 100 before being rethrown.
-                    this.HandleRequestError(packet.requestId, 100, "Client error");
+                    // Any failure is reported as ClientError before being rethrown.
+                    this.HandleRequestError(packet.requestId, ErrorCode.ClientError, "Client error");
                     throw ex;
                 }
             };
