@@ -47,9 +47,9 @@ namespace ClientInterface
     /// <summary>
     /// Initializes the <see cref="Client"/>.
     /// </summary>
-    /// <remarks>Pass a <paramref name="threadContexSync"/> that forwards calls to the Unity main
+    /// <remarks>Pass a <paramref name="threadContextSync"/> that forwards calls to the Unity main
     /// thread, to be able to use client callbacks with Unity API.</remarks>
-    public void Initialize(IList<IPEndPoint> endpoints, Action<Action> threadContexSync = null)
+    public void Initialize(IList<IPEndPoint> endpoints, Action<Action> threadContextSync = null)
     {
       cts = new CancellationTokenSource();
 
@@ -70,7 +70,7 @@ namespace ClientInterface
         {
           ErrorOccurred?.Invoke(p, errorCode, errorMessage);
         };
-        pair.SetThreadContextSync(threadContexSync);
+        pair.SetThreadContextSync(threadContextSync);
       }
 
       ConnectionState = ClientConnectionState.Inactive;

@@ -29,7 +29,7 @@ namespace ClientInterface
         /* Initializes the client. Expects to receive a list of IPEndPoint that represent the possible
          * game server endpoints that the client can connect to. If a failover server is configured, there
          * should be two endpoints. The first one listed is the primary endpoint. */
-        void Initialize(IList<IPEndPoint> endpoints, Action<Action> threadContexSync = null);
+        void Initialize(IList<IPEndPoint> endpoints, Action<Action> threadContextSync = null);
 
         /* Connect and process data. Should be called in a loop. */
         Task Run();
