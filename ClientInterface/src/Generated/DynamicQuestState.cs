@@ -14,9 +14,8 @@ namespace ClientInterface.Generated {
 		public DynamicQuestState() {
 			RegisterField(ZoneId = new Int32Field("zone_id", 1));
 			// This local only receives the assignments; only the properties are used later.
-			DateTimeField dateTimeField;
-			RegisterField(LastSpawn = dateTimeField = new DateTimeField("last_spawn", 2));
-			RegisterField(NextSpawn = dateTimeField = new DateTimeField("next_spawn", 3));
+			RegisterField(LastSpawn = new DateTimeField("last_spawn", 2));
+			RegisterField(NextSpawn = new DateTimeField("next_spawn", 3));
 		}
 
 		/// <summary>

@@ -12,10 +12,9 @@ namespace ClientInterface.Generated {
 
 		public DynamicQuestZoneInfo() {
 			// Receives the assignments and is never read.
-			Int32Field int32Field;
-			RegisterField(ZoneId = int32Field = new Int32Field("zone_id", 1));
-			RegisterField(RespawnTime = int32Field = new Int32Field("respawn_time", 2));
-			RegisterField(ExpireTime = int32Field = new Int32Field("expire_time", 3));
+			RegisterField(ZoneId = new Int32Field("zone_id", 1));
+			RegisterField(RespawnTime = new Int32Field("respawn_time", 2));
+			RegisterField(ExpireTime = new Int32Field("expire_time", 3));
 		}
 
 		/// <summary>

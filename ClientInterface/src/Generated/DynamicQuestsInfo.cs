@@ -20,8 +20,7 @@ namespace ClientInterface.Generated {
 		public DynamicQuestsInfo() {
 			// This local only receives the assignments and is never read; the properties are what
 			// hold the fields.
-			Int32Field int32Field;
-			RegisterField(ZoneId = int32Field = new Int32Field("zone_id", 1));
+			RegisterField(ZoneId = new Int32Field("zone_id", 1));
 			// Poi has no null handling here, so a null string is passed to the field as it is.
 			RegisterField(Poi = new StringField("poi", 2));
 			RegisterField(Areas = new RepeatedMessageField<AreaPair>("areas", 3));
@@ -29,9 +28,9 @@ namespace ClientInterface.Generated {
 			// Floats are repeated in list order; how they relate to Types is not set by this
 			// class.
 			RegisterField(DifficultyWeight = new RepeatedFloatField("difficulty_weight", 5));
-			RegisterField(TimeLimit = int32Field = new Int32Field("time_limit", 6));
+			RegisterField(TimeLimit = new Int32Field("time_limit", 6));
 			RegisterField(Types = new RepeatedEnumField<QuestType>("types", 7));
-			RegisterField(Weight = int32Field = new Int32Field("weight", 8));
+			RegisterField(Weight = new Int32Field("weight", 8));
 		}
 
 		/// <summary>

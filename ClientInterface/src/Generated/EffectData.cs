@@ -18,12 +18,11 @@ namespace ClientInterface.Generated {
 		public StringField Description { get; private set;}
 
 		public EffectData() {
-			StringField stringField;
-			RegisterField(Id = stringField = new StringField("id", 1));
+			RegisterField(Id = new StringField("id", 1));
 			RegisterField(Type = new EnumField<EffectType>("type", 2));
 			RegisterField(EffectUniqueData = new ByteArrayField("effect_unique_data", 3));
 			// Keep tag 5; renumbering it would mix up encoded descriptions.
-			RegisterField(Description = stringField = new StringField("description", 5));
+			RegisterField(Description = new StringField("description", 5));
 		}
 
 		public EffectData(string id, EffectType type, byte[] effectUniqueData, string description) : this() {

@@ -16,9 +16,8 @@ public class SummarizeProbe : BaseMessage
     public  SummarizeProbe()
     {
         {
-            StringField f;
-            RegisterField(f = Key = new StringField("key", 1));
-            RegisterField(f = Data = new StringField("data", 2));
+            RegisterField(Key = new StringField("key", 1));
+            RegisterField(Data = new StringField("data", 2));
         }
         {
             RegisterField(Children = new RepeatedMessageField<SummarizeProbe>("children", 3));

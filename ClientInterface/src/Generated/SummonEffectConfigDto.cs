@@ -24,12 +24,10 @@ public class SummonEffectConfig : BaseMessage
             // The limit is a float, not an int, so any whole-number check on it is left to the
             // caller.
             RegisterField(CompanionAmountLimit = new FloatField("companion_amount_limit", 3));
-            StringField f;
-            RegisterField(f = CompanionIcon = new StringField("companion_icon", 4));
-            RegisterField(f = CompanionName = new StringField("companion_name", 5));
-            BoolField o;
-            RegisterField(o = SpawnLeftSide = new BoolField("spawn_left_side", 6));
-            RegisterField(o = CanAttack = new BoolField("can_attack", 7));
+            RegisterField(CompanionIcon = new StringField("companion_icon", 4));
+            RegisterField(CompanionName = new StringField("companion_name", 5));
+            RegisterField(SpawnLeftSide = new BoolField("spawn_left_side", 6));
+            RegisterField(CanAttack = new BoolField("can_attack", 7));
         }
     }
 

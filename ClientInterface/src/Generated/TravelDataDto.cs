@@ -24,9 +24,8 @@ public class TravelData : BaseMessage
     public  TravelData()
     {
         {
-            StringField f;
-            RegisterField(f = RouteId = new StringField("route_id", 1));
-            RegisterField(f = SourcePoi = new StringField("source_poi", 2));
+            RegisterField(RouteId = new StringField("route_id", 1));
+            RegisterField(SourcePoi = new StringField("source_poi", 2));
         }
         {
             RegisterField(Prerequisites = new RepeatedMessageField<QuestPrerequisite>("prerequisites", 3));
@@ -38,9 +37,8 @@ public class TravelData : BaseMessage
             RegisterField(Path = new RepeatedMessageField<Vec2>("path", 5));
         }
         {
-            StringField f;
-            RegisterField(f = Title = new StringField("title", 6));
-            RegisterField(f = SubTitle = new StringField("sub_title", 7));
+            RegisterField(Title = new StringField("title", 6));
+            RegisterField(SubTitle = new StringField("sub_title", 7));
         }
         {
             RegisterField(PathType = new EnumField<PathMovementType>("path_type", 8));

@@ -15,9 +15,8 @@ public class TutorialRequirement : BaseMessage
     public  TutorialRequirement()
     {
         {
-            StringField f;
-            RegisterField(f = Key = new StringField("key", 1));
-            RegisterField(f = StringData = new StringField("string_data", 2));
+            RegisterField(Key = new StringField("key", 1));
+            RegisterField(StringData = new StringField("string_data", 2));
         }
         {
             RegisterField(IntData = new Int32Field("int_data", 3));

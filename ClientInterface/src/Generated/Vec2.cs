@@ -13,9 +13,8 @@ public class Vec2 : BaseMessage
     public  Vec2()
     {
         {
-            FloatField f;
-            RegisterField(f = X = new FloatField("x", 1));
-            RegisterField(f = Y = new FloatField("y", 2));
+            RegisterField(X = new FloatField("x", 1));
+            RegisterField(Y = new FloatField("y", 2));
         }
     }
 
