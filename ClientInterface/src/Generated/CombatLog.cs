@@ -117,8 +117,7 @@ namespace ClientInterface.Generated
         BinaryReaderSerializer ds = new BinaryReaderSerializer(strm, false);
             CombatLog msg = new CombatLog();
             msg.Serialize(ds);
-            CombatLogDto result = msg.ToDto();
-            return result;
+            return msg.ToDto();
         }
     }
 }

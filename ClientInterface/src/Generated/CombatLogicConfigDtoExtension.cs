@@ -12,8 +12,7 @@ namespace ClientInterface.Generated {
 		/// The DTO has no fields to copy, so an empty message is returned.
 		/// </summary>
 		public static CombatLogicConfig ToMessage(this CombatLogicConfigDto dto) {
-			var msg = new CombatLogicConfig();
-			return msg;
+			return new CombatLogicConfig();
 		}
 		/// <summary>
 		/// With no fields registered, the bytes come only from what Serialize writes for an empty

@@ -100,8 +100,7 @@ namespace ClientInterface.Generated
         BinaryReaderSerializer ds = new BinaryReaderSerializer(strm, false);
             CombatLogicState msg = new CombatLogicState();
             msg.Serialize(ds);
-            CombatLogicStateDto result = msg.ToDto();
-            return result;
+            return msg.ToDto();
         }
     }
 

@@ -44,8 +44,7 @@ namespace ClientInterface.Generated
         BinaryReaderSerializer ds = new BinaryReaderSerializer(strm, false);
             CombatLogicTargetingState msg = new CombatLogicTargetingState();
             msg.Serialize(ds);
-            CombatLogicTargetingStateDto result = msg.ToDto();
-            return result;
+            return msg.ToDto();
         }
     }
 

@@ -129,8 +129,7 @@ namespace ClientInterface.Generated
         BinaryReaderSerializer ds = new BinaryReaderSerializer(strm, false);
             CombatLogicUnit msg = new CombatLogicUnit();
             msg.Serialize(ds);
-            CombatLogicUnitDto result = msg.ToDto();
-            return result;
+            return msg.ToDto();
         }
     }
 

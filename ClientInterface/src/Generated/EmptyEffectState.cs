@@ -17,8 +17,7 @@ namespace ClientInterface.Generated {
 		/// Always returns a new, empty DTO.
 		/// </summary>
 		public EmptyEffectStateDto ToDto() {
-			var dto = new EmptyEffectStateDto();
-			return dto;
+			return new EmptyEffectStateDto();
 		}
 
 		/// <summary>

@@ -20,8 +20,7 @@ namespace ClientInterface.Generated {
 		/// The returned DTO has no values.
 		/// </summary>
 		public EmptyMessageDto ToDto() {
-			var dto = new EmptyMessageDto();
-			return dto;
+			return new EmptyMessageDto();
 		}
 
 		/// <summary>

@@ -74,32 +74,27 @@ namespace ClientInterface.Internal
 		public static object ToDto(object message)
 		{
 			// ToDto is an instance method on the message, so the message is the invocation target.
-			var converted = toDto [message.GetType ()].Invoke (message, null); 
-			return converted;
+			return toDto [message.GetType ()].Invoke (message, null);
 		}
 
 		public static object ToMessage(object dto)
 		{
-			var converted = toMessage [dto.GetType ()].Invoke (null, new object[]{dto});
-			return converted;
+			return toMessage [dto.GetType ()].Invoke (null, new object[]{dto});
 		}
 
 		public static byte[] ToByteArrayFromDto(object dto)
 		{
-			var converted = (byte[])toByteArrayFromDto [dto.GetType ()].Invoke (null, new object[]{dto});
-			return converted;
+			return (byte[])toByteArrayFromDto [dto.GetType ()].Invoke (null, new object[]{dto});
 		}
 
 		public static T ToDtoFromByteArray<T>(byte[] bytes)
 		{
-			var converted = toDtoFromByteArray [typeof(T)].Invoke (null, new object[]{ bytes });
-			return (T)converted;
+			return (T)toDtoFromByteArray [typeof(T)].Invoke (null, new object[]{ bytes });
 		}
 
 		public static Type GetMessageTypeFromDtoType(Type dtoType)
 		{
-			var messageType = dtoTypeToMessageType [dtoType];
-			return messageType;
+			return dtoTypeToMessageType [dtoType];
 		}
 	}
 }
