@@ -18,7 +18,7 @@ public class AttributeBalancer
     /// </summary>
     public static CalculatedAttributesDto AttributeConverter(AttributesDto normalStats, int allyLevel)
     {
-        CalculatedAttributesDto returnAtt = new CalculatedAttributesDto()
+        return new CalculatedAttributesDto()
         {
             Attack = normalStats.Attack,
             Health = normalStats.Health,
@@ -32,35 +32,30 @@ public class AttributeBalancer
             Resistances = GetResistancesPercentage(normalStats.Resistances, allyLevel),
             Weapon = normalStats.Weapon
         };
-        return returnAtt;
     }
 
     public static float GetAttackSpeedPercentage(int attackSpeedRating, int allyLevel)
     {
         // Factor 1. For example, a rating of 11 at level 2 gives 11 / 1.1 = 10.
-        float percentToReturn = (float)attackSpeedRating / (float)Math.Pow(base_attr, allyLevel - 1);
-        return percentToReturn;
+        return attackSpeedRating / (float)Math.Pow(base_attr, allyLevel - 1);
     }
     
     public static float GetCriticalPercentage(int criticalRating, int allyLevel)
     {
         // The divisor is doubled, so a rating of 22 at level 2 gives 22 / 2.2 = 10.
-        float percentToReturn = (float)criticalRating / ((float)Math.Pow(base_attr, allyLevel - 1) * 2f);
-        return percentToReturn;
+        return criticalRating / ((float)Math.Pow(base_attr, allyLevel - 1) * 2f);
     }
     
     public static float GetArmorPercentage(int armorRating, int allyLevel)
     {
         // The divisor is halved, so armor gives four times the critical value. For example, a
         // rating of 11 at level 2 gives 11 / 0.55 = 20.
-        float percentToReturn = (float)armorRating / ((float)Math.Pow(base_attr, allyLevel - 1) * 0.5f);
-        return percentToReturn;
+        return armorRating / ((float)Math.Pow(base_attr, allyLevel - 1) * 0.5f);
     }
 
     public static float GetDodgePercentage(int dodgeRating, int allyLevel)
     {
-        float percentToReturn = (float)dodgeRating / ((float)Math.Pow(base_attr, allyLevel - 1) * 2f);
-        return percentToReturn;
+        return dodgeRating / ((float)Math.Pow(base_attr, allyLevel - 1) * 2f);
     }
 
     /// <summary>
@@ -73,14 +68,12 @@ public class AttributeBalancer
 
     public static float GetPiercingPercentage(int piercingRating, int allyLevel)
     {
-        float percentToReturn = (float)piercingRating / ((float)Math.Pow(base_attr, allyLevel - 1) * 2f);
-        return percentToReturn;
+        return piercingRating / ((float)Math.Pow(base_attr, allyLevel - 1) * 2f);
     }
 
     public static float GetRegenerationPercentage(int regenerationRating, int allyLevel)
     {
-        float percentToReturn = (float)regenerationRating / ((float)Math.Pow(base_attr, allyLevel - 1) * 2f);
-        return percentToReturn;
+        return regenerationRating / ((float)Math.Pow(base_attr, allyLevel - 1) * 2f);
     }
 
     /// <summary>
@@ -100,13 +93,12 @@ public class AttributeBalancer
     {
         // Uses the same factor 2 as the int overload below, which gives the same number without
         // the element type.
-        float percentToReturn = (float)resistance.Amount / ((float)Math.Pow(base_attr, allyLevel - 1) * 2f);
+        float percentToReturn = resistance.Amount / ((float)Math.Pow(base_attr, allyLevel - 1) * 2f);
         return new CalculatedResistanceDto(resistance.Type, percentToReturn);
     }
 
     public static float GetResistancePercentage(int resistanceRating, int allyLevel)
     {
-        float percentToReturn = (float)resistanceRating / ((float)Math.Pow(base_attr, allyLevel - 1) * 2f);
-        return percentToReturn;
+        return resistanceRating / ((float)Math.Pow(base_attr, allyLevel - 1) * 2f);
     }
 }

@@ -16,7 +16,7 @@ namespace GrainImplementation.Extensions
         /// </summary>
         public static SkillInfoDto Build(this SkillDataDto serverSkillDataDto, int skillUpgradedLevel)
         {
-            var baseSkillInfo = new SkillInfoDto(
+            return new SkillInfoDto(
                 serverSkillDataDto.Name,
                 serverSkillDataDto.Description,
                 serverSkillDataDto.Cooldown,
@@ -29,8 +29,6 @@ namespace GrainImplementation.Extensions
                 serverSkillDataDto.Icon,
                 serverSkillDataDto.Id
             );
-
-            return baseSkillInfo;
         }
 
         /// <summary>
