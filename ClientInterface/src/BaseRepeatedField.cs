@@ -91,12 +91,12 @@ namespace ClientInterface
 
         public IEnumerator<T> GetEnumerator()
         {
-            return (IEnumerator<T>)this.internalValue.GetEnumerator();
+            return this.internalValue.GetEnumerator();
         }
 
         IEnumerator IEnumerable.GetEnumerator()
         {
-            return (IEnumerator)this.internalValue.GetEnumerator();
+            return this.internalValue.GetEnumerator();
         }
 
         public T this[int key]

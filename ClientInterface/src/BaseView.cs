@@ -73,7 +73,7 @@ namespace ClientInterface
 		{
 			Type type;
 			if (eventToType.TryGetValue(eventFieldId, out type)) {
-				var message = (IMessage)MessageFactory.Create(type, serializer);
+				var message = MessageFactory.Create(type, serializer);
 
 				Action<IMessage> listener;
 				if (eventListenerLookup.TryGetValue(eventFieldId, out listener)) {

@@ -38,9 +38,9 @@ namespace ClientInterface
 
         public override void Serialize(ISerializer serializer)
         {
-            var v = (IMessage)this.internalValue;
+            IMessage v = this.internalValue;
             // The factory supplies a new TMessage when reading into an empty field.
-            serializer.Serialize(ref v, () => (IMessage)new TMessage());
+            serializer.Serialize(ref v, () => new TMessage());
             this.internalValue = (TMessage)v;
         }
 

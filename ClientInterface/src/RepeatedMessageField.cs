@@ -87,10 +87,10 @@ namespace ClientInterface
         {
             RepeatedHelper.SerializeRepeated(serializer, ref this.internalValue, (value) =>
             {
-                var v = (IMessage)value;
+                IMessage v = value;
                 // The factory creates a new TMessage when the slot read in is still default
                 // (null).
-                serializer.Serialize(ref v, () => (IMessage)new TMessage());
+                serializer.Serialize(ref v, () => new TMessage());
                 return (TMessage)v;
             });
         }
