@@ -84,10 +84,10 @@ namespace Common.Extensions
                     // Example: a 10 s path sampled 13 s after its start gives 1.3 cycles, which
                     // PingPong maps to 0.7, so the time used is 7 s.
                     TimeSpan totalTime = maxTime - minTime;
-                    TimeSpan clampedTime = time - minTime;
+                    TimeSpan elapsedTime = time - minTime;
 
                     // A zero-length path would divide by zero, so the time collapses to minTime.
-                    DateTime pingpongTime = minTime.AddSeconds(totalTime.TotalSeconds != 0 ? totalTime.TotalSeconds * PingPong(clampedTime.TotalSeconds / totalTime.TotalSeconds) : 0.0);
+                    DateTime pingpongTime = minTime.AddSeconds(totalTime.TotalSeconds != 0 ? totalTime.TotalSeconds * PingPong(elapsedTime.TotalSeconds / totalTime.TotalSeconds) : 0.0);
                     GetPartWithSampler(
                         pathParts, 
                         PathSampler.Clamp, 
@@ -100,10 +100,10 @@ namespace Common.Extensions
                 case PathSampler.Loop:
                 {
                     TimeSpan totalTime = maxTime - minTime;
-                    TimeSpan clampedTime = time - minTime;
+                    TimeSpan elapsedTime = time - minTime;
                     // A time before minTime gives a negative remainder, because C# % keeps the
                     // sign of the dividend. MaxTime then lifts it back to minTime.
-                    double secondsRemainder = totalTime.TotalSeconds != 0 ? clampedTime.TotalSeconds % totalTime.TotalSeconds : 0.0;
+                    double secondsRemainder = totalTime.TotalSeconds != 0 ? elapsedTime.TotalSeconds % totalTime.TotalSeconds : 0.0;
                     DateTime looptime = minTime.AddSeconds(secondsRemainder);
                     GetPart(pathParts, MaxTime(looptime, minTime), out pathPart, out position);
                 }
@@ -146,9 +146,9 @@ namespace Common.Extensions
         /// </summary>
         public static double PingPong(double value)
         {
-            int t = (int)Math.Truncate(value);
-            double _t = value - t;
-            return (t % 2 == 0) ? _t : 1 - _t;
+            int cycle = (int)Math.Truncate(value);
+            double fraction = value - cycle;
+            return (cycle % 2 == 0) ? fraction : 1 - fraction;
         }
 
         /// <summary>
