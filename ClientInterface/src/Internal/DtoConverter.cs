@@ -46,24 +46,23 @@ namespace ClientInterface.Internal
                             // in AppVersionDtoExtension.ToMessage. Maps are keyed by the type the
                             // caller will hold.
                             if (method.ReturnType != typeof(byte[])) {
-                                var messageType = method.GetParameters () [0].ParameterType;
-                                var dtoType = method.ReturnType;
+                                var dtoType = method.GetParameters () [0].ParameterType;
+                                var messageType = method.ReturnType;
                                 // Each message type must declare public ToDto and DtoFromByteArray
                                 // methods.
-                                var generatedToDtoMethod = dtoType.GetMethod ("ToDto");
-                                toDto.Add (dtoType, generatedToDtoMethod);
-                                toMessage.Add (messageType, method);
+                                var generatedToDtoMethod = messageType.GetMethod ("ToDto");
+                                toDto.Add (messageType, generatedToDtoMethod);
+                                toMessage.Add (dtoType, method);
 
-                                var generatedToDtoFromByteArrayMethod = dtoType.GetMethod ("DtoFromByteArray");
-                                toDtoFromByteArray.Add (messageType, generatedToDtoFromByteArrayMethod);
+                                var generatedToDtoFromByteArrayMethod = messageType.GetMethod ("DtoFromByteArray");
+                                toDtoFromByteArray.Add (dtoType, generatedToDtoFromByteArrayMethod);
 
-                                dtoTypeToMessageType.Add (messageType, dtoType);
+                                dtoTypeToMessageType.Add (dtoType, messageType);
                             } else {
                                 // An extension that returns byte[] is stored as the serializer for
                                 // its DTO parameter type.
                                 var dtoType = method.GetParameters () [0].ParameterType;
-                                var generatedToByteArrayMethod = method;
-                                toByteArrayFromDto.Add (dtoType, generatedToByteArrayMethod);
+                                toByteArrayFromDto.Add (dtoType, method);
                             }
 						}
 					}
