@@ -15,8 +15,7 @@ namespace ClientInterface
             {
                 var v = (int)(object)value;
                 serializer.Serialize(ref v);
-                value = (TEnum)(object)v;
-                return value;
+                return (TEnum)(object)v;
             });
         }
     }
