@@ -468,27 +468,27 @@ namespace ClientInterface
 
     private void InitPairs()
     {
-      pairLookup.Add(1, _chat = new ViewControllerPair<IChatView, IChatController>(SendPacket, 1, new ChatView(1), new ChatController(1)));
-      pairLookup.Add(2, _debug = new ViewControllerPair<IDebugView, IDebugController>(SendPacket, 2, new DebugView(2), new DebugController(2)));
-      pairLookup.Add(3, _equipment = new ViewControllerPair<IEquipmentView, IEquipmentController>(SendPacket, 3, new EquipmentView(3), new EquipmentController(3)));
-      pairLookup.Add(4, _zone = new ViewControllerPair<IZoneView, IZoneController>(SendPacket, 4, new ZoneView(4), new ZoneController(4)));
-      pairLookup.Add(5, _world = new ViewControllerPair<IWorldView, IWorldController>(SendPacket, 5, new WorldView(5), new WorldController(5)));
-      pairLookup.Add(6, _time = new ViewControllerPair<ITimeView, ITimeController>(SendPacket, 6, new TimeView(6), new TimeController(6)));
-      pairLookup.Add(7, _guild = new ViewControllerPair<IGuildView, IGuildController>(SendPacket, 7, new GuildView(7), new GuildController(7)));
-      pairLookup.Add(8, _guildExplorer = new ViewControllerPair<IGuildExplorerView, IGuildExplorerController>(SendPacket, 8, new GuildExplorerView(8), new GuildExplorerController(8)));
-      pairLookup.Add(9, _hero = new ViewControllerPair<IHeroView, IHeroController>(SendPacket, 9, new HeroView(9), new HeroController(9)));
-      pairLookup.Add(10, _idleGame = new ViewControllerPair<IIdleGameView, IIdleGameController>(SendPacket, 10, new IdleGameView(10), new IdleGameController(10)));
-      pairLookup.Add(11, _inventory = new ViewControllerPair<IInventoryView, IInventoryController>(SendPacket, 11, new InventoryView(11), new InventoryController(11)));
-      pairLookup.Add(12, _leaderboard = new ViewControllerPair<ILeaderboardView, ILeaderboardController>(SendPacket, 12, new LeaderboardView(12), new LeaderboardController(12)));
-      pairLookup.Add(13, _merchant = new ViewControllerPair<IMerchantView, IMerchantController>(SendPacket, 13, new MerchantView(13), new MerchantController(13)));
-      pairLookup.Add(14, _mainNews = new ViewControllerPair<IMainNewsView, IMainNewsController>(SendPacket, 14, new MainNewsView(14), new MainNewsController(14)));
-      pairLookup.Add(15, _player = new ViewControllerPair<IPlayerView, IPlayerController>(SendPacket, 15, new PlayerView(15), new PlayerController(15)));
-      pairLookup.Add(16, _pois = new ViewControllerPair<IPoisView, IPoisController>(SendPacket, 16, new PoisView(16), new PoisController(16)));
-      pairLookup.Add(17, _questBook = new ViewControllerPair<IQuestBookView, IQuestBookController>(SendPacket, 17, new QuestBookView(17), new QuestBookController(17)));
-      pairLookup.Add(18, _heroSkillProvider = new ViewControllerPair<IHeroSkillProviderView, IHeroSkillProviderController>(SendPacket, 18, new HeroSkillProviderView(18), new HeroSkillProviderController(18)));
-      pairLookup.Add(19, _tutorial = new ViewControllerPair<ITutorialView, ITutorialController>(SendPacket, 19, new TutorialView(19), new TutorialController(19)));
-      pairLookup.Add(20, _wallet = new ViewControllerPair<IWalletView, IWalletController>(SendPacket, 20, new WalletView(20), new WalletController(20)));
-      pairLookup.Add(21, _worldEncounters = new ViewControllerPair<IWorldEncountersView, IWorldEncountersController>(SendPacket, 21, new WorldEncountersView(21), new WorldEncountersController(21)));
+      pairLookup.Add(ChatView.InternalTypeId, _chat = new ViewControllerPair<IChatView, IChatController>(SendPacket, ChatView.InternalTypeId, new ChatView(ChatView.InternalTypeId), new ChatController(ChatView.InternalTypeId)));
+      pairLookup.Add(DebugView.InternalTypeId, _debug = new ViewControllerPair<IDebugView, IDebugController>(SendPacket, DebugView.InternalTypeId, new DebugView(DebugView.InternalTypeId), new DebugController(DebugView.InternalTypeId)));
+      pairLookup.Add(EquipmentView.InternalTypeId, _equipment = new ViewControllerPair<IEquipmentView, IEquipmentController>(SendPacket, EquipmentView.InternalTypeId, new EquipmentView(EquipmentView.InternalTypeId), new EquipmentController(EquipmentView.InternalTypeId)));
+      pairLookup.Add(ZoneView.InternalTypeId, _zone = new ViewControllerPair<IZoneView, IZoneController>(SendPacket, ZoneView.InternalTypeId, new ZoneView(ZoneView.InternalTypeId), new ZoneController(ZoneView.InternalTypeId)));
+      pairLookup.Add(WorldView.InternalTypeId, _world = new ViewControllerPair<IWorldView, IWorldController>(SendPacket, WorldView.InternalTypeId, new WorldView(WorldView.InternalTypeId), new WorldController(WorldView.InternalTypeId)));
+      pairLookup.Add(TimeView.InternalTypeId, _time = new ViewControllerPair<ITimeView, ITimeController>(SendPacket, TimeView.InternalTypeId, new TimeView(TimeView.InternalTypeId), new TimeController(TimeView.InternalTypeId)));
+      pairLookup.Add(GuildView.InternalTypeId, _guild = new ViewControllerPair<IGuildView, IGuildController>(SendPacket, GuildView.InternalTypeId, new GuildView(GuildView.InternalTypeId), new GuildController(GuildView.InternalTypeId)));
+      pairLookup.Add(GuildExplorerView.InternalTypeId, _guildExplorer = new ViewControllerPair<IGuildExplorerView, IGuildExplorerController>(SendPacket, GuildExplorerView.InternalTypeId, new GuildExplorerView(GuildExplorerView.InternalTypeId), new GuildExplorerController(GuildExplorerView.InternalTypeId)));
+      pairLookup.Add(HeroView.InternalTypeId, _hero = new ViewControllerPair<IHeroView, IHeroController>(SendPacket, HeroView.InternalTypeId, new HeroView(HeroView.InternalTypeId), new HeroController(HeroView.InternalTypeId)));
+      pairLookup.Add(IdleGameView.InternalTypeId, _idleGame = new ViewControllerPair<IIdleGameView, IIdleGameController>(SendPacket, IdleGameView.InternalTypeId, new IdleGameView(IdleGameView.InternalTypeId), new IdleGameController(IdleGameView.InternalTypeId)));
+      pairLookup.Add(InventoryView.InternalTypeId, _inventory = new ViewControllerPair<IInventoryView, IInventoryController>(SendPacket, InventoryView.InternalTypeId, new InventoryView(InventoryView.InternalTypeId), new InventoryController(InventoryView.InternalTypeId)));
+      pairLookup.Add(LeaderboardView.InternalTypeId, _leaderboard = new ViewControllerPair<ILeaderboardView, ILeaderboardController>(SendPacket, LeaderboardView.InternalTypeId, new LeaderboardView(LeaderboardView.InternalTypeId), new LeaderboardController(LeaderboardView.InternalTypeId)));
+      pairLookup.Add(MerchantView.InternalTypeId, _merchant = new ViewControllerPair<IMerchantView, IMerchantController>(SendPacket, MerchantView.InternalTypeId, new MerchantView(MerchantView.InternalTypeId), new MerchantController(MerchantView.InternalTypeId)));
+      pairLookup.Add(MainNewsView.InternalTypeId, _mainNews = new ViewControllerPair<IMainNewsView, IMainNewsController>(SendPacket, MainNewsView.InternalTypeId, new MainNewsView(MainNewsView.InternalTypeId), new MainNewsController(MainNewsView.InternalTypeId)));
+      pairLookup.Add(PlayerView.InternalTypeId, _player = new ViewControllerPair<IPlayerView, IPlayerController>(SendPacket, PlayerView.InternalTypeId, new PlayerView(PlayerView.InternalTypeId), new PlayerController(PlayerView.InternalTypeId)));
+      pairLookup.Add(PoisView.InternalTypeId, _pois = new ViewControllerPair<IPoisView, IPoisController>(SendPacket, PoisView.InternalTypeId, new PoisView(PoisView.InternalTypeId), new PoisController(PoisView.InternalTypeId)));
+      pairLookup.Add(QuestBookView.InternalTypeId, _questBook = new ViewControllerPair<IQuestBookView, IQuestBookController>(SendPacket, QuestBookView.InternalTypeId, new QuestBookView(QuestBookView.InternalTypeId), new QuestBookController(QuestBookView.InternalTypeId)));
+      pairLookup.Add(HeroSkillProviderView.InternalTypeId, _heroSkillProvider = new ViewControllerPair<IHeroSkillProviderView, IHeroSkillProviderController>(SendPacket, HeroSkillProviderView.InternalTypeId, new HeroSkillProviderView(HeroSkillProviderView.InternalTypeId), new HeroSkillProviderController(HeroSkillProviderView.InternalTypeId)));
+      pairLookup.Add(TutorialView.InternalTypeId, _tutorial = new ViewControllerPair<ITutorialView, ITutorialController>(SendPacket, TutorialView.InternalTypeId, new TutorialView(TutorialView.InternalTypeId), new TutorialController(TutorialView.InternalTypeId)));
+      pairLookup.Add(WalletView.InternalTypeId, _wallet = new ViewControllerPair<IWalletView, IWalletController>(SendPacket, WalletView.InternalTypeId, new WalletView(WalletView.InternalTypeId), new WalletController(WalletView.InternalTypeId)));
+      pairLookup.Add(WorldEncountersView.InternalTypeId, _worldEncounters = new ViewControllerPair<IWorldEncountersView, IWorldEncountersController>(SendPacket, WorldEncountersView.InternalTypeId, new WorldEncountersView(WorldEncountersView.InternalTypeId), new WorldEncountersController(WorldEncountersView.InternalTypeId)));
     }
   }
 
